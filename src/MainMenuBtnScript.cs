@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour; attaching it to an object changes nothing.
+/// </summary>
+public class MainMenuBtnScript : MonoBehaviour {
+
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour; attaching it to an object changes nothing.
+/// </summary>
+public class MainMenuUIHandler : MonoBehaviour {
+}

@@ -74,7 +74,7 @@ public class ContactUmpireScript : MonoBehaviour
         {
             if (GameConstants.currentMode == ModesEnum.TournamentCup1)
             {
-                if (GameConstants.currentTeamType == TeamManager.Teams.College)
+                if (GameConstants.currentTeamType == TeamTypeEnum.Type1)
                 {
                     GAHelper.LogEvent("MKL5 - Contact Umpire ", "MKL5 - MatchNumber", (MatchConstants.tournament1OpponentMatchNumber + 1).ToString(), 1);
                 }
@@ -85,7 +85,7 @@ public class ContactUmpireScript : MonoBehaviour
             }
             else if (GameConstants.currentMode == ModesEnum.TournamentCup2)
             {
-                if (GameConstants.currentTeamType == TeamManager.Teams.College)
+                if (GameConstants.currentTeamType == TeamTypeEnum.Type1)
                 {
                     GAHelper.LogEvent("BKA5 - Contact Umpire ", "BKA5 - MatchNumber", (MatchConstants.tournament2OpponentMatchNumber + 1).ToString(), 1);
                 }
@@ -96,7 +96,7 @@ public class ContactUmpireScript : MonoBehaviour
             }
             else if (GameConstants.currentMode == ModesEnum.TournamentCup3)
             {
-                if (GameConstants.currentTeamType == TeamManager.Teams.College)
+                if (GameConstants.currentTeamType == TeamTypeEnum.Type1)
                 {
                     GAHelper.LogEvent("DKG5 - Contact Umpire ", "DKG5 - MatchNumber", (MatchConstants.tournament3OpponentMatchNumber + 1).ToString(), 1);
                 }

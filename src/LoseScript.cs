@@ -50,7 +50,7 @@ public class LoseScript : MonoBehaviour {
                 Lose("Lose");
             }
         }
-        else if (GameConstants.currentMode == ModesEnum.ArcadeMode || GameConstants.currentParentMode == GameConstants.GameModes.TournamentMode || GameConstants.currentParentMode == GameConstants.GameModes.GullyKaRajaMode)
+        else if (GameConstants.currentMode == ModesEnum.ArcadeMode1 || GameConstants.currentParentMode == GameConstants.GameModes.TournamentMode || GameConstants.currentParentMode == GameConstants.GameModes.GullyKaRajaMode)
         {
             Debug.Log("BALL DELIVERY TOURNAMENT" + e.wicketsAvailable + MatchManagerScript.totalBallsAvailable);
             // When wickets and balls both reach zero on the same delivery, the balls-exhausted
@@ -133,7 +133,7 @@ public class LoseScript : MonoBehaviour {
             GAHelper.LogEvent("End Screen - TM", "TM Match Ended");
             if (GameConstants.currentMode == ModesEnum.TournamentCup1)
             {
-                if (GameConstants.currentTeamType == GameConstants.TeamType.AM5)
+                if (GameConstants.currentTeamType == TeamTypeEnum.Type1)
                 {
                     // Match numbers are zero-based, so the logged label adds one; an opponent
                     // index of 0 logs "Match 1".
@@ -146,7 +146,7 @@ public class LoseScript : MonoBehaviour {
             }
             else if (GameConstants.currentMode == ModesEnum.TournamentCup2)
             {
-                if (GameConstants.currentTeamType == GameConstants.TeamType.AM5)
+                if (GameConstants.currentTeamType == TeamTypeEnum.Type1)
                 {
                     GAHelper.LogEvent("Lose BKA5 - Match " + (MatchConstants.tournament2OpponentMatchNumber + 1).ToString(), "Reason to Lose", losecondition, 1);
                 }
@@ -157,7 +157,7 @@ public class LoseScript : MonoBehaviour {
             }
             else if (GameConstants.currentMode == ModesEnum.TournamentCup3)
             {
-                if (GameConstants.currentTeamType == GameConstants.TeamType.AM5)
+                if (GameConstants.currentTeamType == TeamTypeEnum.Type1)
                 {
                     GAHelper.LogEvent("Lose DKG5 - Match " + (MatchConstants.tournament3OpponentMatchNumber + 1).ToString(), "Reason to Lose", losecondition, 1);
                 }

@@ -29,7 +29,7 @@ public class MatchManagerScript : MonoBehaviour {
 
 			arcadeModeUI.SetActive (true);
 			tournamentModeUI.SetActive (false);
-            if (GameConstants.currentMode == ModesEnum.ArcadeMode)
+            if (GameConstants.currentMode == ModesEnum.ArcadeMode1)
             {
                 // The ad is requested only for ArcadeMode, choosing the phone or tablet unit ID by
                 // device size.
@@ -80,19 +80,19 @@ public class MatchManagerScript : MonoBehaviour {
 
 			GAHelper.LogEvent("Start Screen - TM", "TM Match Started");
 			if (GameConstants.currentMode == ModesEnum.TournamentCup1) {
-				if (GameConstants.currentTeamType == GameConstants.TeamType.AM5) {
+				if (GameConstants.currentTeamType == TeamTypeEnum.Type1) {
 					GAHelper.LogEvent ("Start MKL5 - Match " + (MatchConstants.tournament1OpponentMatchNumber + 1).ToString (), "Tapped");
 				} else {
 					GAHelper.LogEvent ("Start MKL6 - Match " + (MatchConstants.tournament1OpponentMatchNumber + 1).ToString (), "Tapped");
 				}
 			} else if (GameConstants.currentMode == ModesEnum.TournamentCup2) {
-				if (GameConstants.currentTeamType == GameConstants.TeamType.AM5) {
+				if (GameConstants.currentTeamType == TeamTypeEnum.Type1) {
 					GAHelper.LogEvent ("Start BKA5 - Match " + (MatchConstants.tournament2OpponentMatchNumber + 1).ToString (), "Tapped");
 				} else {
 					GAHelper.LogEvent ("Start BKA6 - Match " + (MatchConstants.tournament2OpponentMatchNumber + 1).ToString (), "Tapped");
 				}
 			} else if (GameConstants.currentMode == ModesEnum.TournamentCup3) {
-				if (GameConstants.currentTeamType == GameConstants.TeamType.AM5) {
+				if (GameConstants.currentTeamType == TeamTypeEnum.Type1) {
 					GAHelper.LogEvent ("Start DKG5 - Match " + (MatchConstants.tournament3OpponentMatchNumber + 1).ToString (), "Tapped");
 				} else {
 					GAHelper.LogEvent ("Start DKG6 - Match " + (MatchConstants.tournament3OpponentMatchNumber + 1).ToString (), "Tapped");

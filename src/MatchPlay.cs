@@ -679,7 +679,7 @@ public class MatchPlay : MonoBehaviour {
 			SetBallsInOver (GetBallsInOver () - 1);
 			// These modes adjust the available balls in the opposite direction from the other
 			// modes.
-			if (GameConstants.currentMode == ModesEnum.ArcadeMode || GameConstants.currentParentMode == GameConstants.GameModes.TournamentMode || GameConstants.currentParentMode == GameConstants.GameModes.GullyKaRajaMode) {
+			if (GameConstants.currentMode == ModesEnum.ArcadeMode1 || GameConstants.currentParentMode == GameConstants.GameModes.TournamentMode || GameConstants.currentParentMode == GameConstants.GameModes.GullyKaRajaMode) {
 				MatchManagerScript.totalBallsAvailable++;
 			} else {
 				MatchManagerScript.totalBallsAvailable--;

@@ -161,7 +161,7 @@ void ThrowTheBall()
 		MatchPlay.SetBallsInOver (MatchPlay.GetBallsInOver () - 1);
 		matchPlayer.umpireGuy.UmpireRuns(UmpireActions.Wide);
 		StartCoroutine (matchPlayer.DisplayWide ());
-		if(GameConstants.currentMode==GameConstants.GameModes.FriendlyMode ||GameConstants.currentParentMode==GameConstants.GameModes.TournamentMode||GameConstants.currentParentMode==GameConstants.GameModes.GullyKaRajaMode)
+		if(GameConstants.currentMode==ModesEnum.ArcadeMode1 ||GameConstants.currentParentMode==GameConstants.GameModes.TournamentMode||GameConstants.currentParentMode==GameConstants.GameModes.GullyKaRajaMode)
 		{	
 			MatchManagerScript.totalBallsAvailable++;
 		}
@@ -180,7 +180,7 @@ void ThrowTheBall()
 		MatchPlay.isNo = false;
 		matchPlayer.umpireGuy.UmpireRuns(UmpireActions.NoBall);
 		StartCoroutine (matchPlayer.DisplayNo ());
-		if(GameConstants.currentMode==GameConstants.GameModes.FriendlyMode ||GameConstants.currentParentMode==GameConstants.GameModes.TournamentMode||GameConstants.currentParentMode==GameConstants.GameModes.GullyKaRajaMode)
+		if(GameConstants.currentMode==ModesEnum.ArcadeMode1 ||GameConstants.currentParentMode==GameConstants.GameModes.TournamentMode||GameConstants.currentParentMode==GameConstants.GameModes.GullyKaRajaMode)
 		{	
 			MatchManagerScript.totalBallsAvailable++;
 		}
@@ -257,7 +257,7 @@ void ThrowTheBall()
 	}else
 	{
 		// Legal balls move the ball total opposite to extras, by mode.
-		if(GameConstants.currentMode==GameConstants.GameModes.FriendlyMode ||GameConstants.currentParentMode==GameConstants.GameModes.TournamentMode||GameConstants.currentParentMode==GameConstants.GameModes.GullyKaRajaMode)
+		if(GameConstants.currentMode==ModesEnum.ArcadeMode1 ||GameConstants.currentParentMode==GameConstants.GameModes.TournamentMode||GameConstants.currentParentMode==GameConstants.GameModes.GullyKaRajaMode)
 		{	
 			MatchManagerScript.totalBallsAvailable--;
 		}

@@ -82,7 +82,7 @@ public class WinScript : MonoBehaviour
 		{
 				GAHelper.LogEvent ("End Screen - TM", "TM Match Ended");
 				if (GameConstants.currentMode == ModesEnum.TournamentCup1) {
-						if (GameConstants.currentTeamType == GameConstants.TeamTypes.Five) {
+						if (GameConstants.currentTeamType == TeamTypeEnum.Type1) {
 								// Wickets down are the tournament's starting wickets minus the
 								// wickets still available, e.g. 5 - 3 = 2.
 								GAHelper.LogEvent ("Win MKL5 - Match " + (MatchConstants.tournament1OpponentMatchNumber + 1), "No of Wickets Down", (TournamentSettings.totalWicketsAvailable - MatchManagerScript.totalWicketsAvailable).ToString (), 1);
@@ -90,13 +90,13 @@ public class WinScript : MonoBehaviour
 								GAHelper.LogEvent ("Win MKL6 - Match " + (MatchConstants.tournament1OpponentMatchNumber + 1), "No of Wickets Down", (TournamentSettings.totalWicketsAvailable - MatchManagerScript.totalWicketsAvailable).ToString (), 1);
 						}
 				} else if (GameConstants.currentMode == ModesEnum.TournamentCup2) {
-						if (GameConstants.currentTeamType == GameConstants.TeamTypes.Five) {
+						if (GameConstants.currentTeamType == TeamTypeEnum.Type1) {
 								GAHelper.LogEvent ("Win BKA5 - Match " + (MatchConstants.tournament2OpponentMatchNumber + 1), "No of Wickets Down", (TournamentSettings.totalWicketsAvailable - MatchManagerScript.totalWicketsAvailable).ToString (), 1);
 						} else {
 								GAHelper.LogEvent ("Win BKA6 - Match " + (MatchConstants.tournament2OpponentMatchNumber + 1), "No of Wickets Down", (TournamentSettings.totalWicketsAvailable - MatchManagerScript.totalWicketsAvailable).ToString (), 1);
 						}
 				} else if (GameConstants.currentMode == ModesEnum.TournamentCup3) {
-						if (GameConstants.currentTeamType == GameConstants.TeamTypes.Five) {
+						if (GameConstants.currentTeamType == TeamTypeEnum.Type1) {
 								GAHelper.LogEvent ("Win DKG5 - Match " + (MatchConstants.tournament3OpponentMatchNumber + 1), "No of Wickets Down", (TournamentSettings.totalWicketsAvailable - MatchManagerScript.totalWicketsAvailable).ToString (), 1);
 						} else {
 								GAHelper.LogEvent ("Win DKG6 - Match " + (MatchConstants.tournament3OpponentMatchNumber + 1), "No of Wickets Down", (TournamentSettings.totalWicketsAvailable - MatchManagerScript.totalWicketsAvailable).ToString (), 1);

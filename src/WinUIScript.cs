@@ -40,7 +40,7 @@ public class WinUIScript : MonoBehaviour {
 			StoreConstants.coinBalance += (MatchConstants.arcadeModeRuns*2);
 			CareerStatsScript.totalRunsScored += MatchConstants.arcadeModeRuns;
 
-			if(GameConstants.currentMode == ModesEnum.ArcadeMode){
+			if(GameConstants.currentMode == ModesEnum.ArcadeMode1){
 				// The running total, not this match's runs, is reported, so the leaderboard holds
 				// the cumulative arcade runs for this mode.
 				MatchConstants.arcadeMode5WicketsRuns += MatchConstants.arcadeModeRuns;

@@ -1,0 +1,6 @@
+public enum BackgroundsEnum
+{
+	Background01,
+	Background02,
+	Background03
+}

@@ -1,0 +1,7 @@
+public enum BowlerDifficultyLevel
+{
+	Easy,
+	MidEasy,
+	Medium,
+	Hard
+}

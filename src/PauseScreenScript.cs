@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class PauseScreenScript : MonoBehaviour {
+	public GameObject pauseScreen;
+}

@@ -1,0 +1,11 @@
+public enum ScreensEnum
+{
+	IntroScreen,
+	SelectModeScreen,
+	ArcadeModeScreen,
+	ArcadeModeVenueScreen,
+	TournamentModeSreen,
+	TournamentMainScreen,
+	GullyKaRajaMainScreen,
+	PlayerNameScreen
+}

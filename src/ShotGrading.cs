@@ -1,0 +1,8 @@
+public enum ShotGrading
+{
+	Bad,
+	MixBadOk,
+	Ok,
+	MixOkPerfect,
+	Perfect
+}

@@ -45,8 +45,8 @@ public class IntroScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Reads the root JSON for the settings links, then the misc-values JSON it points to. Any
-	/// network failure falls back to the bundled gc_dynamic_miscvalues resource.
+	/// Reads the root JSON for the settings links, then the misc-values JSON it points to, then the
+	/// other data sets. Any network failure falls back to the bundled resources.
 	/// </summary>
 	IEnumerator loadDynamicConstants()
 	{
@@ -113,7 +113,92 @@ public class IntroScript : MonoBehaviour {
 			loadMiscValues();
 			
 		}
-		
+
+		yield return StartCoroutine(loadDataSet(DynamicConstants.teamnames_url, "gc_dynamic_teamnames", DynamicConstants.dynamicVersion_teamnames, loadTeamNames));
+		yield return StartCoroutine(loadDataSet(DynamicConstants.opponenttargets_url, "gc_dynamic_opponent_targets", DynamicConstants.dynamicVersion_opponenttargets, loadOpponentTargets));
+		yield return StartCoroutine(loadDataSet(DynamicConstants.tour_economy_url, "gc_dynamic_tournament_economy", DynamicConstants.dynamicVersion_tour_economy, loadTournamentEconomy));
+		yield return StartCoroutine(loadDataSet(DynamicConstants.store_url, "gc_dynamic_store_values", DynamicConstants.dynamicVersion_store, loadStoreValues));
+	}
+
+	/// <summary>
+	/// Loads one data set as the misc values are loaded: from its saved link when the network
+	/// answers, else from the bundled resource, applied only when its version is newer than the one
+	/// held.
+	/// </summary>
+	IEnumerator loadDataSet(string url, string resourceName, int heldVersion, System.Action<JSONNode> apply)
+	{
+		string text = null;
+		if (Application.internetReachability != NetworkReachability.NotReachable && url != string.Empty) {
+			WWW www = new WWW(url);
+			yield return www;
+			if (www.error == null) {
+				text = www.data;
+			} else {
+				Debug.Log ("ERROR: " + www.error);
+			}
+		}
+		if (text == null) {
+			TextAsset txt = (TextAsset)Resources.Load (resourceName, typeof(TextAsset));
+			text = txt.text;
+		}
+		JSONNode values = JSON.Parse(text);
+		if (values["version"].AsInt > heldVersion) {
+			apply(values);
+		}
+	}
+
+	void loadTeamNames(JSONNode values)
+	{
+		DynamicConstants.dynamicVersion_teamnames = values["version"].AsInt;
+		JSONNode names = values["teamnames"];
+		string[] teams = new string[names.Count];
+		for (int i = 0; i < teams.Length; i++) {
+			teams[i] = names[i];
+		}
+		PlayerPrefsX.SetStringArray(PlayerPrefTerms.DOWNLOADED_TEAMS, teams);
+	}
+
+	void loadOpponentTargets(JSONNode values)
+	{
+		DynamicConstants.dynamicVersion_opponenttargets = values["version"].AsInt;
+		saveIntArrays(values, new string[] {"Tournament 1", "Tournament 2", "Tournament 3", "Gully 1", "Gully 2", "Gully 3"}, " Min Targets", " Max Targets");
+	}
+
+	void loadTournamentEconomy(JSONNode values)
+	{
+		DynamicConstants.dynamicVersion_tour_economy = values["version"].AsInt;
+		saveIntArrays(values, new string[] {"Tournament 1", "Tournament 2", "Tournament 3"}, " Win Coins", " Lose Coins");
+	}
+
+	/// <summary>
+	/// Saves each array of the data set under its own key, "&lt;name&gt;&lt;suffix&gt;".
+	/// </summary>
+	void saveIntArrays(JSONNode values, string[] names, params string[] suffixes)
+	{
+		foreach (string name in names) {
+			foreach (string suffix in suffixes) {
+				JSONNode array = values[name + suffix];
+				int[] ints = new int[array.Count];
+				for (int i = 0; i < ints.Length; i++) {
+					ints[i] = array[i].AsInt;
+				}
+				PlayerPrefsX.SetIntArray(name + suffix, ints);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Each store value is named as its DynamicStoreConstants property and saved through it; values
+	/// the data set leaves out keep what is held.
+	/// </summary>
+	void loadStoreValues(JSONNode values)
+	{
+		DynamicConstants.dynamicVersion_store = values["version"].AsInt;
+		foreach (System.Reflection.PropertyInfo property in typeof(DynamicStoreConstants).GetProperties()) {
+			if ((string)values["store_values"][property.Name] != null) {
+				property.SetValue(null, values["store_values"][property.Name].AsInt, null);
+			}
+		}
 	}
 
 

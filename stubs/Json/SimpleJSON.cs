@@ -24,6 +24,21 @@ namespace SimpleJSON
 			}
 		}
 
+		public JSONNode this[int index]
+		{
+			get
+			{
+				if (element.HasValue && element.Value.ValueKind == JsonValueKind.Array && index < element.Value.GetArrayLength())
+					return new JSONNode(element.Value[index]);
+				return new JSONNode(null);
+			}
+		}
+
+		public int Count
+		{
+			get { return element.HasValue && element.Value.ValueKind == JsonValueKind.Array ? element.Value.GetArrayLength() : 0; }
+		}
+
 		public int AsInt
 		{
 			get

@@ -24,7 +24,7 @@ namespace UnityEngine
 
 		public static AsyncOperation LoadLevelAsync(string name)
 		{
-			return Engine.RequestLoad(name, 1);
+			return Engine.RequestLoad(name, 10);
 		}
 
 		public static void OpenURL(string url)

@@ -72,10 +72,9 @@ public static class Commands
 				Show(rest.Length > 0 ? rest[0] : null);
 				return true;
 			case "prefs":
-				foreach (string key in rest) {
-					string text = PlayerPrefs.GetString(key);
-					Console.WriteLine(key + " = " + (text != string.Empty ? text : PlayerPrefs.GetInt(key).ToString()));
-				}
+				string key = string.Join(" ", rest);
+				string text = PlayerPrefs.GetString(key);
+				Console.WriteLine(key + " = " + (text != string.Empty ? text : PlayerPrefs.GetInt(key).ToString()));
 				return true;
 			case "quit":
 				Engine.QuitRequested = true;

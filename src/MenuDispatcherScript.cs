@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Runs once when the scene starts. It reopens the mode screen the player left, using the screen
-/// and mode saved before the match.
+/// and mode saved before the match, after the cup's results of that match are calculated.
 /// </summary>
 public class MenuDispatcherScript : MonoBehaviour
 {
@@ -20,6 +20,7 @@ public class MenuDispatcherScript : MonoBehaviour
 				if (BackBtnHandler.currentScreen == ScreensEnum.TournamentMainScreen) {
 
 						if (GameConstants.currentMode == ModesEnum.TournamentCup1) {
+								Messenger.Broadcast<string> (MessengerTerms.CALCULATE_TOURNAMENT_1_RESULTS, MatchConstants.isCurrentMatchWin ? "Win" : "Lose");
 								Messenger.Broadcast<string> (MessengerTerms.LOAD_THE_CHOSEN_MODE, "tournament1screen");
 						} else if (GameConstants.currentMode == ModesEnum.TournamentCup2) {
 								// Only tournament 2 checks the result. A loss broadcasts
@@ -33,6 +34,7 @@ public class MenuDispatcherScript : MonoBehaviour
 								}
 
 						} else if (GameConstants.currentMode == ModesEnum.TournamentCup3) {
+								Messenger.Broadcast<string> (MessengerTerms.CALCULATE_TOURNAMENT_3_RESULTS, MatchConstants.isCurrentMatchWin ? "Win" : "Lose");
 								Messenger.Broadcast<string> (MessengerTerms.LOAD_THE_CHOSEN_MODE, "tournament3screen");
 						}
 

@@ -132,6 +132,7 @@ public class Tournament1Results : MonoBehaviour {
 			}
 		
 		Debug.Log ("OPPONENT TARGET IN TOURNAMENT 1" + MatchConstants.tournament1OpponentMatchNumber);
+		OpponentTargetManager.getOpponentScore ();
 		
 		
 	}

@@ -41,6 +41,7 @@ public class Tournament1Script : TournamentScript {
 		} else {
 			continueGame();
 		}
+		OpponentTargetManager.getOpponentScore();
 	}
 	
 
@@ -66,9 +67,18 @@ public class Tournament1Script : TournamentScript {
 
 	}
 
+	/// <summary>
+	/// Restores the team type and the stage from the saved cup, as the third cup does.
+	/// </summary>
 	private void continueGame() {
-		
-		
+		if (MatchConstants.tournament1TeamType == 1) {
+			GameConstants.currentTeamType = TeamTypeEnum.Type1;
+		} else if (MatchConstants.tournament1TeamType == 2) {
+			GameConstants.currentTeamType = TeamTypeEnum.Type2;
+		}
+		if (MatchConstants.tournament1CurrentRound >= 1 && MatchConstants.tournament1CurrentRound <= 4) {
+			currentStage = (Tournament1CurrentStage) (MatchConstants.tournament1CurrentRound - 1);
+		}
 	}
 
 	/// <summary>

@@ -95,6 +95,7 @@ public class TournamentModeUIHandler : MonoBehaviour {
 	public void tournament1Load()
 	{
 		GameConstants.currentMode = ModesEnum.TournamentCup1;
+		GameConstants.currentParentMode = GameConstants.GameModes.TournamentMode;
 		Messenger.Broadcast<string>(MessengerTerms.SELECT_MODE_VISIBILITY,"Hide");
 		// A fresh cup asks for a team type; a cup in progress offers new or continue instead.
 		if (MatchConstants.tournament1CurrentStatus == 0) {
@@ -115,6 +116,7 @@ public class TournamentModeUIHandler : MonoBehaviour {
 		// unlock popup is shown and currentMode is left unchanged.
 		if (PlayerPrefs.GetString(PlayerPrefTerms.TOURNAMENT2_LOCK_STATUS) == "unlocked") {
 			GameConstants.currentMode = ModesEnum.TournamentCup2;
+			GameConstants.currentParentMode = GameConstants.GameModes.TournamentMode;
 			Messenger.Broadcast<string>(MessengerTerms.SELECT_MODE_VISIBILITY,"Hide");
 			if (MatchConstants.tournament2CurrentStatus == 0) {
 				BackBtnHandler.previousScreen = ScreensEnum.TournamentModeSreen;
@@ -135,6 +137,7 @@ public class TournamentModeUIHandler : MonoBehaviour {
 	{
 		if (PlayerPrefs.GetString(PlayerPrefTerms.TOURNAMENT3_LOCK_STATUS) == "unlocked") {
 			GameConstants.currentMode = ModesEnum.TournamentCup3;
+			GameConstants.currentParentMode = GameConstants.GameModes.TournamentMode;
 			Messenger.Broadcast<string>(MessengerTerms.SELECT_MODE_VISIBILITY,"Hide");
 			if (MatchConstants.tournament3CurrentStatus == 0) {    	
 				BackBtnHandler.previousScreen = ScreensEnum.TournamentModeSreen;

@@ -119,7 +119,7 @@ public static class Commands
 	static void Print(Transform t, int depth)
 	{
 		Text text = t.gameObject.GetComponent<Text>();
-		Console.WriteLine(new string(' ', depth * 2) + t.name + (text != null ? ": " + text.text.Replace("\n", " ") : string.Empty));
+		Console.WriteLine(new string(' ', depth * 2) + t.name + (text != null ? ": " + (text.text ?? string.Empty).Replace("\n", " ") : string.Empty));
 		for (int i = 0; i < t.childCount; i++)
 			if (t.GetChild(i).gameObject.activeSelf)
 				Print(t.GetChild(i), depth + 1);

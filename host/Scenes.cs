@@ -173,6 +173,7 @@ public static class Scenes
 
 	static void Match()
 	{
+		OpponentTeamManager team = Add<OpponentTeamManager>("OpponentTeam");
 		MatchPlay match = Add<MatchPlay>("MatchPlay");
 		Add<MatchConstants>("MatchConstants");
 		Add<InGameBowlingDifficulty>("BowlingDifficulty");
@@ -219,7 +220,7 @@ public static class Scenes
 		match.shotBall01.trail = Add<TrailRenderer>("Trail", match.shotBall01.gameObject);
 		match.shotBall01.trail.enabled = false;
 
-		OpponentTeamManager team = match.oppTeam = Add<OpponentTeamManager>("OpponentTeam");
+		match.oppTeam = team;
 		team.fielderParent = Obj("Fielders").transform;
 		team.bowlerParent = Obj("Bowlers").transform;
 		for (int i = 0; i < team.fielderPositionCoordinates.Length; i++)

@@ -183,22 +183,31 @@ namespace UnityEngine
 				MarkDestroyed(child.gameObject);
 		}
 
+		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+
 		static MethodInfo FindMethod(Type type, string method, int argCount)
 		{
-			for (Type t = type; t != null; t = t.BaseType)
+			if (methods.TryGetValue((type, method, argCount), out MethodInfo found))
+				return found;
+			for (Type t = type; t != null && found == null; t = t.BaseType)
 				foreach (MethodInfo mi in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					if (mi.Name == method && mi.GetParameters().Length == argCount)
-						return mi;
-			return null;
+						found = mi;
+			methods[(type, method, argCount)] = found;
+			return found;
 		}
 
-		/// <summary>Calls a method by name, as a message or a button's target; false when the object has none.</summary>
+		/// <summary>
+		/// Calls a method by name, as a message or a button's target; a method that returns an
+		/// IEnumerator runs as a coroutine of the target. False when the object has no such method.
+		/// </summary>
 		public static bool Send(Component target, string method, params object[] args)
 		{
 			MethodInfo mi = FindMethod(target.GetType(), method, args.Length);
 			if (mi == null)
 				return false;
-			Invoke(target, mi, args);
+			if (Invoke(target, mi, args) is IEnumerator routine && target is MonoBehaviour owner)
+				StartCoroutine(owner, routine);
 			return true;
 		}
 

@@ -21,7 +21,6 @@ namespace UnityEngine
 		public void SetInteger(string name, int value) { integers[name] = value; }
 		public int GetInteger(string name) { return integers.TryGetValue(name, out int v) ? v : 0; }
 		public void SetBool(string name, bool value) { bools[name] = value; }
-		public bool GetBool(string name) { return bools.TryGetValue(name, out bool v) && v; }
 	}
 
 	public class SpriteRenderer : Renderer

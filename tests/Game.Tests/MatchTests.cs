@@ -88,6 +88,8 @@ public class MatchTests : GameTest
 		Assert.Equal(24, MatchManagerScript.totalBallsAvailable);
 		NextDelivery();
 		Assert.Equal(23, MatchManagerScript.totalBallsAvailable);
+		Assert.Equal(BowlerDifficultyLevel.Easy, InGameBowlingDifficulty.GetBowlerDifficulty());
+		Assert.Single(match.ExtraElements, e => e.gameObject.activeSelf);
 	}
 
 	[Fact]
@@ -185,6 +187,18 @@ public class MatchTests : GameTest
 		Run("trigger Stumps Ball", "wait 3");
 		Assert.Equal("EndScene", Application.loadedLevelName);
 		Assert.Equal(1, Logged("Social.ReportScore LEADERBOARD_ID_CONSECUTIVE_RUNS 0"));
+	}
+
+	[Theory]
+	[InlineData(3f, 6f, BowlerDifficultyLevel.Easy)]
+	[InlineData(5f, 6f, BowlerDifficultyLevel.MidEasy)]
+	[InlineData(7f, 6f, BowlerDifficultyLevel.Medium)]
+	[InlineData(8f, 6f, BowlerDifficultyLevel.Hard)]
+	[InlineData(1f, 0f, BowlerDifficultyLevel.Hard)]
+	public void BowlingDifficultyFollowsTheCurrentOverTheRequiredRate(float current, float required, BowlerDifficultyLevel level)
+	{
+		InGameBowlingDifficulty.CalculateBowlerDifficulty(current, required);
+		Assert.Equal(level, InGameBowlingDifficulty.GetBowlerDifficulty());
 	}
 
 	[Fact]

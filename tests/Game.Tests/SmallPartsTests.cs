@@ -26,3 +26,106 @@ public class SmallPartsTests : GameTest
 		Assert.False(shot.trail.enabled);
 	}
 }
+
+public class ScenePartsTests : GameTest
+{
+	void StartMatch()
+	{
+		StartGame();
+		Run("tap Intro playBtnFunction", "wait 1", "tap Arcade LoadArcadeMode1", "tap Arcade selectVenue 1", "tap Arcade startMatch", "wait 1");
+	}
+
+	[Fact]
+	public void MessengerHelperStaysAndAfterALoadKeepsOnlyPermanentMessages()
+	{
+		StartGame();
+		int kept = 0, dropped = 0;
+		Messenger.AddListener("kept", () => kept++);
+		Messenger.MarkAsPermanent("kept");
+		Messenger.AddListener("dropped", () => dropped++);
+		Load("MenuScene");
+		Messenger.Broadcast("kept");
+		Messenger.Broadcast("dropped");
+		Assert.Equal((1, 0), (kept, dropped));
+		Assert.NotNull(GameObject.Find("MessengerHelper"));
+	}
+
+	[Fact]
+	public void BallPhysicsPushesItsBallAlongXAndReporterGUIDrawsEachPass()
+	{
+		StartMatch();
+		Assert.Equal(6f, Get<Rigidbody>("RubberBall").velocity.x);
+		Load("Intro");
+		Reporter reporter = Get<Reporter>("Reporter");
+		int before = reporter.drawCount;
+		Commands.Frames(3);
+		Assert.Equal(before + 3, reporter.drawCount);
+	}
+
+	[Fact]
+	public void BatsmanColoursBatAndSoundFollowWhatIsSet()
+	{
+		StartMatch();
+		Batsman batsman = Get<MatchPlay>("MatchPlay").playingBatsman;
+		batsman.SetColors(Color.red, Color.green, Color.white, Color.gray, Color.yellow);
+		Assert.Equal(Color.yellow, batsman.topSprite.color);
+		Assert.Equal(Color.red, batsman.bottomSprite.color);
+		batsman.SetBat(BatVariations.SuperBat);
+		Assert.Equal(new[] { false, false, false, false, false, true }, System.Array.ConvertAll(batsman.batSprites, s => s.gameObject.activeSelf));
+		Assert.Same(batsman.batHitSounds[5], batsman.myCollider.hitSound);
+		Assert.Equal(BatVariations.SuperBat, GameConstants.currentUsedBat);
+	}
+
+	[Fact]
+	public void ShotballShowsTheBallOfTheChosenType()
+	{
+		StartMatch();
+		Shotball shot = Get<Shotball>("NewBall");
+		shot.SetBall(BallVariations.HardRubberBall);
+		Assert.Same(shot.allBalls[3], shot.ballSprite.sprite);
+	}
+
+	[Fact]
+	public void FielderTakesItsPositionFromTheParentsName()
+	{
+		StartMatch();
+		Fielder fielder = Get<MatchPlay>("MatchPlay").oppTeam.fielders[0];
+		fielder.SetPos(new GameObject("Pos05").transform);
+		Assert.Equal(fielderStandingPositions.Pos05, fielder.fielderPos);
+		Assert.Equal("Pos05", fielder.transform.parent.name);
+		fielder.SetPos(new GameObject("Gate").transform);
+		Assert.Equal(fielderStandingPositions.Pos08, fielder.fielderPos);
+	}
+
+	[Fact]
+	public void UmpireSignalsThenReturnsToIdleAndTheCrowdCheersFoursAndSixes()
+	{
+		StartMatch();
+		Umpire umpire = Get<Umpire>("Umpire");
+		umpire.UmpireRuns(UmpireActions.Six);
+		Run("wait 1.8");
+		Assert.Equal(1, Logged("Sound: cheerClip"));
+		umpire.UmpireRuns(UmpireActions.Wide);
+		Run("wait 1.8");
+		Assert.Equal(1, Logged("Sound: cheerClip"));
+		Assert.Equal(0, umpire.umpireAnimator.GetInteger("Action"));
+	}
+
+	[Fact]
+	public void InTheTutorialTheBatAndTheScooterHandTheBallToTheTutorialManager()
+	{
+		GameConstants.currentParentMode = GameConstants.GameModes.Tutorial;
+		StartGame();
+		Load("Tutorial");
+		Run("trigger BatCollider Ball");
+		Assert.False(Find("Ball").activeSelf);
+		Assert.Equal((int) BallHitShots.StraightDrive_Scooter, Get<Animator>("shotBallAnimator").GetInteger("Action"));
+		Run("trigger Scooter NewBall");
+		Assert.True(Find("ExtraCoins").activeSelf);
+		Assert.Equal("+5\nCoins", TextOf("ExtraCoinsText"));
+		Run("wait 2.5");
+		Assert.True(Find("Phase06").activeSelf);
+		Assert.False(Find("ExtraCoins").activeSelf);
+		Assert.Equal(0, CareerStatsScript.ObjectsHit);
+	}
+}

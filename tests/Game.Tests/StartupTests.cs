@@ -44,6 +44,8 @@ public class StartupTests : GameTest
 		Assert.Equal(10, StoreConstants.rematchesBalance);
 		Assert.Equal(1, Logged("IAP: product query"));
 		Assert.False(StoreHelper.isProductListFetched);
+		Assert.True(DeviceSize.isPhone());
+		Assert.Equal(DeviceSize.ScreenAspect.ASPECT_427_240, DeviceSize.m_curAspectRatio);
 		Assert.True(Find("Splash").GetComponent<UnityEngine.UI.Image>().enabled);
 		Run("wait 2");
 		Assert.False(Find("Splash").GetComponent<UnityEngine.UI.Image>().enabled);

@@ -64,7 +64,7 @@ public class LoseScript : MonoBehaviour {
                 if (MatchManagerScript.totalBallsAvailable == 0)
                 {
                     // This tests the parent mode while the outer test used currentMode, so an
-                    // arcade game whose currentMode is ArcadeMode but whose parent mode differs
+                    // arcade game whose currentMode is ArcadeMode1 but whose parent mode differs
                     // would log tournament-style events.
                     if (GameConstants.currentParentMode != GameConstants.GameModes.ArcadeMode)
                     {

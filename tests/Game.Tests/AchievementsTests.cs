@@ -42,8 +42,7 @@ public class AchievementsTests : GameTest
 	[Fact]
 	public void TheTwentiethRoadsideHitSetsItsAchievement()
 	{
-		StartGame();
-		Run("tap Intro playBtnFunction", "wait 1", "tap Arcade LoadArcadeMode1", "tap Arcade selectVenue 1", "tap Arcade startMatch", "wait 1");
+		StartArcadeMatch();
 		CareerStatsScript.ObjectsHit = 19;
 		Run("trigger Cycle NewBall");
 		Assert.True(AchievementsScript.is20ObjectsHitCompleted);

@@ -78,6 +78,13 @@ public abstract class GameTest : IDisposable
 		Run("wait 0.5");
 	}
 
+	/// <summary>From the Intro through the menu into an arcade match at the given venue.</summary>
+	protected static void StartArcadeMatch(int mode = 1, int venue = 1)
+	{
+		StartGame();
+		Run("tap Intro playBtnFunction", "wait 1", "tap Arcade LoadArcadeMode" + mode, "tap Arcade selectVenue " + venue, "tap Arcade startMatch", "wait 1");
+	}
+
 	protected static int Logged(string text)
 	{
 		return Engine.LogLines.Count(l => l.Contains(text));

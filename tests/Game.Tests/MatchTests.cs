@@ -10,8 +10,7 @@ public class MatchTests : GameTest
 
 	void StartArcade(int mode, int venue = 1)
 	{
-		StartGame();
-		Run("tap Intro playBtnFunction", "wait 1", "tap Arcade LoadArcadeMode" + mode, "tap Arcade selectVenue " + venue, "tap Arcade startMatch", "wait 0.5");
+		StartArcadeMatch(mode, venue);
 		match = Get<MatchPlay>("MatchPlay");
 	}
 

@@ -29,12 +29,6 @@ public class SmallPartsTests : GameTest
 
 public class ScenePartsTests : GameTest
 {
-	void StartMatch()
-	{
-		StartGame();
-		Run("tap Intro playBtnFunction", "wait 1", "tap Arcade LoadArcadeMode1", "tap Arcade selectVenue 1", "tap Arcade startMatch", "wait 1");
-	}
-
 	[Fact]
 	public void MessengerHelperStaysAndAfterALoadKeepsOnlyPermanentMessages()
 	{
@@ -53,7 +47,7 @@ public class ScenePartsTests : GameTest
 	[Fact]
 	public void BallPhysicsPushesItsBallAlongXAndReporterGUIDrawsEachPass()
 	{
-		StartMatch();
+		StartArcadeMatch();
 		Assert.Equal(6f, Get<Rigidbody>("RubberBall").velocity.x);
 		Load("Intro");
 		Reporter reporter = Get<Reporter>("Reporter");
@@ -65,7 +59,7 @@ public class ScenePartsTests : GameTest
 	[Fact]
 	public void BatsmanColoursBatAndSoundFollowWhatIsSet()
 	{
-		StartMatch();
+		StartArcadeMatch();
 		Batsman batsman = Get<MatchPlay>("MatchPlay").playingBatsman;
 		batsman.SetColors(Color.red, Color.green, Color.white, Color.gray, Color.yellow);
 		Assert.Equal(Color.yellow, batsman.topSprite.color);
@@ -79,7 +73,7 @@ public class ScenePartsTests : GameTest
 	[Fact]
 	public void ShotballShowsTheBallOfTheChosenType()
 	{
-		StartMatch();
+		StartArcadeMatch();
 		Shotball shot = Get<Shotball>("NewBall");
 		shot.SetBall(BallVariations.HardRubberBall);
 		Assert.Same(shot.allBalls[3], shot.ballSprite.sprite);
@@ -88,7 +82,7 @@ public class ScenePartsTests : GameTest
 	[Fact]
 	public void FielderTakesItsPositionFromTheParentsName()
 	{
-		StartMatch();
+		StartArcadeMatch();
 		Fielder fielder = Get<MatchPlay>("MatchPlay").oppTeam.fielders[0];
 		fielder.SetPos(new GameObject("Pos05").transform);
 		Assert.Equal(fielderStandingPositions.Pos05, fielder.fielderPos);
@@ -100,7 +94,7 @@ public class ScenePartsTests : GameTest
 	[Fact]
 	public void UmpireSignalsThenReturnsToIdleAndTheCrowdCheersFoursAndSixes()
 	{
-		StartMatch();
+		StartArcadeMatch();
 		Umpire umpire = Get<Umpire>("Umpire");
 		umpire.UmpireRuns(UmpireActions.Six);
 		Run("wait 1.8");

@@ -23,6 +23,7 @@ public static class Program
 		string line;
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 			Commands.Run(line);
+		PlayerPrefs.Save();
 		return 0;
 	}
 }

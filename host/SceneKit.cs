@@ -38,18 +38,15 @@ public static class SceneKit
 	/// <summary>
 	/// Fills every public field still null on the components added since the last call: a scene
 	/// component of the field's type where there is one, else a new child object, component or blank
-	/// placeholder named after the field; arrays are filled to their length. Fields named in
-	/// leaveEmpty stay null, as an unset inspector slot does.
+	/// placeholder named after the field; arrays are filled to their length.
 	/// </summary>
-	public static void FillAll(params string[] leaveEmpty)
+	public static void FillAll()
 	{
 		List<Component> components = new List<Component>(built);
 		built.Clear();
 		foreach (Component c in components)
 			foreach (FieldInfo field in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 			{
-				if (Array.IndexOf(leaveEmpty, c.GetType().Name + "." + field.Name) >= 0)
-					continue;
 				object value = field.GetValue(c);
 				if (field.FieldType.IsArray && value is Array array)
 				{

@@ -42,7 +42,7 @@ public static class Scenes
 		Label("ExitText", intro.exitPopup, "Do you want to exit?");
 		intro.splashScreen = Add<Image>("Splash", intro.gameObject);
 		Add<SplashScreen>(intro.splashScreen.gameObject);
-		Label("Title", intro.gameObject, "Gully Cricket - tap Play");
+		Label("Title", intro.gameObject, "Street cricket - tap Play");
 		FillAll();
 	}
 
@@ -77,7 +77,13 @@ public static class Scenes
 		Add<Tournament1Script>(cups.tournament1Screen).loadingScreen = loading;
 		Add<TournamentScript>(cups.tournament2Screen).loadingScreen = loading;
 		Add<Tournament3Script>(cups.tournament3Screen);
-		Add<Tournament3UIScript>(cups.tournament3Screen);
+		Tournament3UIScript cup3 = Add<Tournament3UIScript>(cups.tournament3Screen);
+		cup3.semisParent = Obj("semisParent", cup3.gameObject, false);
+		cup3.finalsParent = Obj("finalsParent", cup3.gameObject, false);
+		cup3.semisMatch1Text = Label("semisMatch1Text", cup3.semisParent, string.Empty);
+		cup3.semisMatch2Text = Label("semisMatch2Text", cup3.semisParent, string.Empty);
+		cup3.finalsTeam1Text = Label("finalsTeam1Text", cup3.finalsParent, string.Empty);
+		cup3.finalsTeam2Text = Label("finalsTeam2Text", cup3.finalsParent, string.Empty);
 		Add<TournamentScript>(cups.tournament3Screen).loadingScreen = loading;
 
 		GameObject results = Obj("TournamentResults");
@@ -95,7 +101,7 @@ public static class Scenes
 		Add<Tournament2PopUpHandler>("Tournament2Popup", null, false);
 		Add<GullyKaRajaScript>("GullyKaRaja").loadingScreen = loading;
 		Store();
-		FillAll("StoreScreenVisibilityScript.getButton");
+		FillAll();
 	}
 
 	static void Store()
@@ -145,8 +151,8 @@ public static class Scenes
 	}
 
 	/// <summary>
-	/// One row per item: equip button, check mark and (from the second item on) get button, redrawn
-	/// by the item's visibility script from "&lt;item&gt;&lt;n&gt;Status".
+	/// One row per item: equip button, check mark and get button (in the screen's get list from the
+	/// second item on), redrawn by the item's visibility script from "&lt;item&gt;&lt;n&gt;Status".
 	/// </summary>
 	static void Items(GameObject screen, string item, Button[] equip, Button[] get, GameObject[] selected, GameObject[] parents)
 	{
@@ -156,8 +162,10 @@ public static class Scenes
 			visibility.storeObjString = item + (i + 1) + "Status";
 			visibility.equipButton = (equip[i] = Add<Button>(item + (i + 1) + "Equip", row)).gameObject;
 			visibility.checkMark = selected[i] = Obj(item + (i + 1) + "Equipped", row);
+			Button getButton = Add<Button>(item + (i + 1) + "Get", row);
+			visibility.getButton = getButton.gameObject;
 			if (i > 0)
-				visibility.getButton = (get[i - 1] = Add<Button>(item + (i + 1) + "Get", row)).gameObject;
+				get[i - 1] = getButton;
 		}
 	}
 

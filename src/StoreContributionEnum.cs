@@ -1,7 +1,8 @@
 /// <summary>
-/// Store item status as saved in "&lt;Item&gt;&lt;n&gt;Status"; 0 is not owned.
+/// Store item status as saved in "&lt;Item&gt;&lt;n&gt;Status" (0 not owned, 1 owned, 2 equipped). The starter
+/// items are given, not bought: the first run leaves them equipped.
 /// </summary>
 public enum StoreContributionEnum
 {
-	NotPurchased = 0
+	NotPurchased = 2
 }

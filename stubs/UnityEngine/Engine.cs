@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -191,10 +192,16 @@ namespace UnityEngine
 				return found;
 			for (Type t = type; t != null && found == null; t = t.BaseType)
 				foreach (MethodInfo mi in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (mi.Name == method && mi.GetParameters().Length == argCount)
+					if (mi.Name == method && Covers(mi.GetParameters(), argCount) && (found == null || mi.GetParameters().Length == argCount))
 						found = mi;
 			methods[(type, method, argCount)] = found;
 			return found;
+		}
+
+		/// <summary>The given arguments fill every required parameter and no more than all of them.</summary>
+		static bool Covers(ParameterInfo[] parameters, int argCount)
+		{
+			return argCount <= parameters.Length && (argCount == parameters.Length || parameters[argCount].IsOptional);
 		}
 
 		/// <summary>
@@ -222,6 +229,8 @@ namespace UnityEngine
 		static object Invoke(Component target, MethodInfo mi, object[] args)
 		{
 			ParameterInfo[] parameters = mi.GetParameters();
+			if (args.Length < parameters.Length)
+				args = args.Concat(parameters.Skip(args.Length).Select(p => p.DefaultValue)).ToArray();
 			for (int i = 0; i < args.Length; i++)
 				if (args[i] is string s && parameters[i].ParameterType != typeof(string))
 					args[i] = parameters[i].ParameterType.IsEnum ? Enum.Parse(parameters[i].ParameterType, s) : Convert.ChangeType(s, parameters[i].ParameterType, System.Globalization.CultureInfo.InvariantCulture);

@@ -49,7 +49,9 @@ public class MatchTests : GameTest
 	[Fact]
 	public void TheMatchStartsWithTheChosenGroundEquipmentBowlerAndBatsmen()
 	{
+		PlayerPrefs.SetInt(PlayerPrefTerms.FIRST_TIME_PLAY, 1);
 		PlayerPrefs.SetInt("Bat3Status", 2);
+		PlayerPrefs.SetInt("Stumps1Status", 1);
 		PlayerPrefs.SetInt("Stumps2Status", 2);
 		StartArcade(1, 3);
 		Assert.True(Find("Ground03").activeSelf);

@@ -40,6 +40,7 @@ public class StartupTests : GameTest
 		Assert.True(PlayerPrefsX.GetIntArray("Tournament 3 Max Targets").Length >= 16);
 		Assert.True(PlayerPrefsX.GetIntArray("Tournament 3 Lose Coins").Length >= 16);
 		Assert.Equal(15000, PlayerPrefs.GetInt("bat6Coins"));
+		Assert.Equal((2, 2, 2), (PlayerPrefs.GetInt("Bat1Status"), PlayerPrefs.GetInt("Ball1Status"), PlayerPrefs.GetInt("Stumps1Status")));
 		Assert.Equal(1, GameConstants.SpinCount);
 		Assert.Equal(10, StoreConstants.rematchesBalance);
 		Assert.Equal(1, Logged("IAP: product query"));

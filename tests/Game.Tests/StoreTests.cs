@@ -45,16 +45,18 @@ public class StoreTests : GameTest
 	}
 
 	[Fact]
-	public void EquippingLeavesExactlyOneItemEquipped()
+	public void TheStarterItemsAreEquippedAndEquippingLeavesExactlyOneItemEquipped()
 	{
 		OpenStore(0);
+		Assert.True(Find("Bat1Equipped").activeSelf);
+		Assert.True(Find("Bat2Get").activeSelf);
 		PlayerPrefs.SetInt("Bat2Status", 1);
-		PlayerPrefs.SetInt("Bat3Status", 2);
+		PlayerPrefs.SetInt("Bat3Status", 1);
 		Run("click Bat2Equip");
-		Assert.Equal(new[] { 0, 2, 1, 0, 0, 0 }, Enumerable.Range(1, 6).Select(n => Status("Bat", n)));
+		Assert.Equal(new[] { 1, 2, 1, 0, 0, 0 }, Enumerable.Range(1, 6).Select(n => Status("Bat", n)));
 		Assert.True(Find("Bat2Equipped").activeSelf);
 		Assert.False(Find("Bat2Equip").activeSelf);
-		Assert.True(Find("Bat3Equip").activeSelf);
+		Assert.True(Find("Bat1Equip").activeSelf);
 		GameConstants.GetEquipment();
 		Assert.Equal(BatVariations.DhobiBat, GameConstants.currentUsedBat);
 	}

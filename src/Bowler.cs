@@ -79,6 +79,7 @@ public class Bowler : MonoBehaviour {
 			if(ranBowlID ==0) {
 				ranBowlID = Random.Range(0,easyBowls.Length-2);
 				int BowlID = easyBowls[ranBowlID];
+				OpponentTeamManager.ballID = BowlID;
 				StartCoroutine(ThrowBall(BowlID));
 				Debug.Log("BallID: "+BowlID);
 			} else {

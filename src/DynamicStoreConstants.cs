@@ -146,14 +146,12 @@ public class DynamicStoreConstants
 	}
 	public static int bat3Fours
 	{
-		// This tier defaults both thresholds to 0, unlike the matching ball and stumps tiers,
-		// which default to 100.
-		get{ return PlayerPrefs.GetInt ("bat3Fours", 0);}
+		get{ return PlayerPrefs.GetInt ("bat3Fours", 100);}
 		set{PlayerPrefs.SetInt("bat3Fours", value); PlayerPrefs.Save();}	
 	}
 	public static int bat3Sixes
 	{
-		get{ return PlayerPrefs.GetInt ("bat3Sixes", 0);}
+		get{ return PlayerPrefs.GetInt ("bat3Sixes", 100);}
 		set{PlayerPrefs.SetInt("bat3Sixes", value); PlayerPrefs.Save();}	
 	}
 	

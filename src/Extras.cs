@@ -28,21 +28,21 @@ public class Extras : MonoBehaviour {
 
 	void OnTriggerEnter(Collider col) {
 
-		// Outside the tutorial, any trigger entry counts toward ObjectsHit, not only the ball;
-		// achievements fire on exactly 20 and 50.
 		if(GameConstants.currentParentMode != GameConstants.GameModes.Tutorial) {
-			CareerStatsScript.ObjectsHit++;
-			if(CareerStatsScript.ObjectsHit == 20)
-			{
-				AchievementsScript.is20ObjectsHitCompleted = true;
-			}
-			else if(CareerStatsScript.ObjectsHit == 50)
-			{
-				AchievementsScript.is50ObjectsHitCompleted = true;
-			}
-
 			if(col.name == "NewBall" && !extraElementHit) {
 				Debug.Log("I got Hit");
+				// Outside the tutorial, the ball's first hit counts toward ObjectsHit;
+				// achievements fire on exactly 20 and 50.
+				CareerStatsScript.ObjectsHit++;
+				if(CareerStatsScript.ObjectsHit == 20)
+				{
+					AchievementsScript.is20ObjectsHitCompleted = true;
+				}
+				else if(CareerStatsScript.ObjectsHit == 50)
+				{
+					AchievementsScript.is50ObjectsHitCompleted = true;
+				}
+
 				extraElementHit = true;
 				matchplayer.matchManager.playBall();
 				// Coin popup goes to the first child's position when one exists, otherwise to the

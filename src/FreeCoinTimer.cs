@@ -25,8 +25,10 @@ public class FreeCoinTimer : MonoBehaviour {
     {
         if (PlayerPrefsX.GetBool("FreeTimer"))
         {
-            // Collected at minute 20 and now minute 35 gives 59 - 15 = 44 minutes shown.
-            mins = 59 - (DateTime.Now.Minute - PlayerPrefs.GetInt("CurrentMinute")) % 60;
+            // Minutes since collection, across the hour and midnight. Collected at 10:50 and now
+            // 11:05 gives 15, so 59 - 15 = 44 minutes are shown.
+            int elapsed = ((DateTime.Now.Hour - PlayerPrefs.GetInt("CurrentHour")) * 60 + DateTime.Now.Minute - PlayerPrefs.GetInt("CurrentMinute") + 1440) % 1440;
+            mins = 59 - elapsed % 60;
             if (mins >= 60)
             {
                 mins = 0;
@@ -39,8 +41,8 @@ public class FreeCoinTimer : MonoBehaviour {
                 secs = 0;
             }
 
-            // Collected at hour 10 and now hour 11 gives 2; values below 0 clamp to 0.
-            hr = 3 - (DateTime.Now.Hour - PlayerPrefs.GetInt("CurrentHour"));
+            // Collected at 10:50 and now 11:05 gives 3; values below 0 clamp to 0.
+            hr = 3 - elapsed / 60;
             if (hr <= 0)
             {
                 hr = 0;

@@ -69,11 +69,10 @@ public class MatchPlay : MonoBehaviour {
 
 	void Start () {
 		
-		// Target runs and overs are set here before the rates are computed, so CalculateRunRates
-		// never sees the previous values.
+		// Target runs and overs are set here, and the score reset below, before the rates are
+		// computed, so CalculateRunRates never sees the previous values.
 		GameConstants.targetRuns = 50;
 		GameConstants.targetOvers = 5;
-		CalculateRunRates ();
 
 		SetStumps( GameConstants.CurrentUsedStumps );
 		shotBall01.SetBall (GameConstants.currentUsedBall);
@@ -85,6 +84,7 @@ public class MatchPlay : MonoBehaviour {
 		runs = 0;
 		wickets = 0;
 		SetBallsInOver (0);
+		CalculateRunRates ();
 		Debug.Log ("Loaded Batsman");
 		StartBowling (1.5f);
 	}
@@ -239,9 +239,7 @@ public class MatchPlay : MonoBehaviour {
 		nonStrikerBatsman = player;
 		nonStrikerBatsman.gameObject.SetActive (true);
 
-		// SetPlayingBatsman must already have run, because this clears the striker flag on the
-		// current playingBatsman.
-		playingBatsman.SetStriker (false);
+		nonStrikerBatsman.SetStriker (false);
 	}
 
 	public void PlayBatsmanShot( BatsmanShots shotName ) {
@@ -261,8 +259,8 @@ public class MatchPlay : MonoBehaviour {
 			SetRuns( 4 );
 			shotBall01.trail.enabled = true;
 
-			// This counter is only reset by SetRuns with a non-four, so it counts consecutive
-			// boundary fours.
+			// This counter is reset by SetRuns with a non-four and by a defensive shot, so it
+			// counts consecutive boundary fours.
 			counter_Three4s++;
 			if( counter_Three4s >=3 ) {
 				AchievementsScript.isHit3FoursinRowAchieved = true;
@@ -357,7 +355,9 @@ public class MatchPlay : MonoBehaviour {
 				SoundManager.PlayFielderSound(oppTeam.fielderEncourageSound);
 			}
 			// A defensive shot scores nothing, so the ball is completed directly without going
-			// through SetRuns.
+			// through SetRuns; it still breaks both streaks.
+			counter_Three4s = 0;
+			counter_Three6s = 0;
 			matchManager.playBall();
 		} else {
 			Debug.Log ("You're supposed to be out, not look for scores!");

@@ -32,10 +32,10 @@ public class OpponentResultsScript : MonoBehaviour {
 			declareTournament1Round1Winner(4, 5, "A");
 			break;
 
-		// This round plays only two fixtures, so the teams left out score nothing for it.
 		case 3:
 			declareTournament1Round1Winner(0, 5, "A");
 			declareTournament1Round1Winner(4, 2, "A");
+			declareTournament1Round1Winner(1, 6, "A");
 			break;
 
 		case 4:

@@ -108,9 +108,9 @@ public class ShotCalculator : MonoBehaviour {
                     {
                         matchPlayer.oppTeam.FielderAct(fieldersPresent[fielderPositions.IndexOf(4)], FielderActions.Rejoice, 0.5f);
                     }
-                    if (fielderPositions.Contains(7))
+                    if (fielderPositions.Contains(8))
                     {
-                        matchPlayer.oppTeam.FielderAct(fieldersPresent[fielderPositions.IndexOf(7)], FielderActions.Rejoice, 0.5f);
+                        matchPlayer.oppTeam.FielderAct(fieldersPresent[fielderPositions.IndexOf(8)], FielderActions.Rejoice, 0.5f);
                     }
                
                     matchPlayer.BatsmanOut();

@@ -8,9 +8,9 @@ public class StoreConstants {
     public static int rematchUsed
     {
         get{return PlayerPrefs.GetInt("rematchUsed", 0);}
-        // The first flag is set for any value from 25 to 50, not 20. The second is set from 50 up.
-        // Neither is ever cleared.
-        set { if (value >= 25 && value <= 50) { AchievementsScript.is20RematchesUsedCompleted = true; } if (value >= 50) { AchievementsScript.is50RematchesUsedCompleted = true; } PlayerPrefs.SetInt("rematchUsed", value); PlayerPrefs.Save();}
+        // The first flag is set for any value from 20 to 50, the second from 50 up. Neither is
+        // ever cleared.
+        set { if (value >= 20 && value <= 50) { AchievementsScript.is20RematchesUsedCompleted = true; } if (value >= 50) { AchievementsScript.is50RematchesUsedCompleted = true; } PlayerPrefs.SetInt("rematchUsed", value); PlayerPrefs.Save();}
     }
 
     public static int coinBalance

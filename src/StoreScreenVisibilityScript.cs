@@ -24,13 +24,15 @@ public class StoreScreenVisibilityScript : MonoBehaviour {
         // 1 is owned, so only equip shows.
         if (PlayerPrefs.GetInt(storeObjString) == 1)
         {
-            getButton.SetActive(false);
+            if (getButton != null)
+                getButton.SetActive(false);
             equipButton.SetActive(true);
             checkMark.SetActive(false);
         }
         else if (PlayerPrefs.GetInt(storeObjString) == 2)
         {
-            getButton.SetActive(false);
+            if (getButton != null)
+                getButton.SetActive(false);
             equipButton.SetActive(false);
             checkMark.SetActive(true);
         }

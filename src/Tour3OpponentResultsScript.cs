@@ -31,10 +31,10 @@ public class Tour3OpponentResultsScript : MonoBehaviour {
 			declareTournament3Round1Winner(4, 5);
 			break;
 			
-		// This round and round 10 play only two fixtures.
 		case 3:
 			declareTournament3Round1Winner(0, 5);
 			declareTournament3Round1Winner(4, 2);
+			declareTournament3Round1Winner(1, 6);
 			break;
 			
 		case 4:
@@ -76,6 +76,7 @@ public class Tour3OpponentResultsScript : MonoBehaviour {
 		case 10:
 			declareTournament3Round1Winner(0, 5);
 			declareTournament3Round1Winner(4, 2);
+			declareTournament3Round1Winner(1, 6);
 			break;
 			
 		case 11:

@@ -104,12 +104,14 @@ public class Tournament1Results : MonoBehaviour {
 		}
 		
 		// This also runs on the very call that switched into Semis, so the semi counter starts at
-		// 1 immediately and the final opponent is drawn then.
+		// 1 immediately and the final opponent is drawn then, and only then.
 		if (Tournament1Script.currentStage == Tournament1Script.Tournament1CurrentStage.Semis) {
 			Debug.Log ("SEMIS OPPONENT INCREMENT");
 			MatchConstants.tournament1OpponentMatchNumber = 12;
 			MatchConstants.tournament1MatchNumber++;
-			setupSemis();
+			if (MatchConstants.tournament1MatchNumber == 1) {
+				setupSemis();
+			}
 			
 		}
 		
@@ -177,6 +179,9 @@ public class Tournament1Results : MonoBehaviour {
 
 			Debug.Log("INSIDE LOSE");
 			opponentTeamsList [MatchConstants.tournament1MatchNumber - 1].TeamPoints = opponentTeamsList [MatchConstants.tournament1MatchNumber - 1].TeamPoints + 3;
+			int[] opponentPoints = PlayerPrefsX.GetIntArray (PlayerPrefTerms.TOURNAMENT1_GROUP_A_OPPONENT_POINTS);
+			opponentPoints [MatchConstants.tournament1MatchNumber - 1] += 3;
+			PlayerPrefsX.SetIntArray (PlayerPrefTerms.TOURNAMENT1_GROUP_A_OPPONENT_POINTS, opponentPoints);
 
 			PlayerPrefs.SetInt (PlayerPrefTerms.TOURNAMENT1_PLAYER_POINTS, PlayerPrefs.GetInt (PlayerPrefTerms.TOURNAMENT1_PLAYER_POINTS));
 			
@@ -296,6 +301,9 @@ public class Tournament1Results : MonoBehaviour {
 			
 			Debug.Log("INSIDE LOSE");
 			opponentTeamsList [MatchConstants.tournament1MatchNumber - 1].TeamPoints = opponentTeamsList [MatchConstants.tournament1MatchNumber - 1].TeamPoints + 3;
+			int[] opponentPoints = PlayerPrefsX.GetIntArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_OPPONENT_POINTS);
+			opponentPoints [MatchConstants.tournament1MatchNumber - 1] += 3;
+			PlayerPrefsX.SetIntArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_OPPONENT_POINTS, opponentPoints);
 			
 			PlayerPrefs.SetInt (PlayerPrefTerms.TOURNAMENT1_PLAYER_POINTS, PlayerPrefs.GetInt (PlayerPrefTerms.TOURNAMENT1_PLAYER_POINTS));
 			

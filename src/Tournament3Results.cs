@@ -69,7 +69,9 @@ public class Tournament3Results : MonoBehaviour {
 			// Fixed at 14 so opponent lookups for the semi-final go past both group rounds.
 			MatchConstants.tournament3OpponentMatchNumber = 14;
 			MatchConstants.tournament3MatchNumber++;
-			setupSemis();
+			if (MatchConstants.tournament3MatchNumber == 1) {
+				setupSemis();
+			}
 		}
 		// The match counter is 0 when Semis begins and this call lifts it to 1, so the knockout
 		// result is only decided on the next call, when it reaches 2.
@@ -124,6 +126,9 @@ public class Tournament3Results : MonoBehaviour {
 				} else {
 						Debug.Log ("INSIDE LOSE" + (tempOpponentNumber - 1));
 						opponentTeamsList [tempOpponentNumber - 1].TeamPoints = opponentTeamsList [tempOpponentNumber - 1].TeamPoints + 3;
+						int[] opponentPoints = PlayerPrefsX.GetIntArray (PlayerPrefTerms.TOURNAMENT3_OPPONENT_POINTS);
+						opponentPoints [tempOpponentNumber - 1] += 3;
+						PlayerPrefsX.SetIntArray (PlayerPrefTerms.TOURNAMENT3_OPPONENT_POINTS, opponentPoints);
 						PlayerPrefs.SetInt (PlayerPrefTerms.TOURNAMENT3_PLAYER_POINTS, PlayerPrefs.GetInt(PlayerPrefTerms.TOURNAMENT3_PLAYER_POINTS));			
 				}
 		teamDetails = new TeamDetails (PlayerPrefs.GetString(PlayerPrefTerms.STANDARD_PLAYER_TEAM),

@@ -34,11 +34,12 @@ public class TournamentMatchUIScript : MonoBehaviour {
 		// Wickets lost is the starting wicket count minus wickets still available.
 		runsWicketsText.text = e.runsScored.ToString() + "/" + (TournamentSettings.totalWicketsAvailable - MatchManagerScript.totalWicketsAvailable);
 		reqdRate = (float)(TournamentSettings.opponentTarget - e.runsScored) / (float)MatchManagerScript.totalBallsAvailable * 6;
-		if(reqdRate < 0)
+		// With the target reached on the last ball the division is 0 / 0.
+		if(reqdRate < 0 || float.IsNaN(reqdRate))
 			reqdRate = 0;
 		// With no balls left the division gives infinity; runs still needed times 6 is shown
 		// instead.
-		if(reqdRate.ToString() =="Infinity")
+		if(float.IsInfinity(reqdRate))
 		{
 			reqdRate = ((TournamentSettings.opponentTarget - e.runsScored)/1)*6;
 		}

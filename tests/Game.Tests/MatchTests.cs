@@ -62,6 +62,7 @@ public class MatchTests : GameTest
 		Assert.True(Find("Stumps02").activeSelf);
 		Assert.Same(match.batsman01, match.playingBatsman);
 		Assert.Same(match.nonStriker02, match.nonStrikerBatsman);
+		Assert.True(match.playingBatsman.GetStriker());
 		Assert.True(match.oppTeam.bowlers[3].gameObject.activeSelf);
 		Assert.False(match.oppTeam.fielders[3].gameObject.activeSelf);
 		Assert.Equal(4, match.shotCalc.fieldersPresent.Count);
@@ -91,6 +92,31 @@ public class MatchTests : GameTest
 		Assert.Equal(23, MatchManagerScript.totalBallsAvailable);
 		Assert.Equal(BowlerDifficultyLevel.Easy, InGameBowlingDifficulty.GetBowlerDifficulty());
 		Assert.Single(match.ExtraElements, e => e.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void AfterTheFirstOverTheMidEasyBowlerRecordsEachDeliveryItBowls()
+	{
+		StartArcade(1);
+		match.StopBowling();
+		match.SetOvers(1);
+		InGameBowlingDifficulty.SetBowlerDifficulty(BowlerDifficultyLevel.MidEasy);
+		Bowler bowler = match.oppTeam.currentBowler;
+		for (int i = 0; i < 20; i++) {
+			OpponentTeamManager.ballID = 0;
+			bowler.Bowl();
+			Assert.Equal(bowler.bowlerAnimator.GetInteger("Action"), OpponentTeamManager.ballID);
+		}
+	}
+
+	[Fact]
+	public void ASecondMatchStartsFromANewScoreAndTheEasiestBowling()
+	{
+		StartArcade(1);
+		Run("tap MatchPlay PlayShotBall StraightDrive_6", "tap MatchPlay PlayShotBall StraightDrive_6", "wait 2");
+		Load("MatchPlayScene");
+		Assert.Equal(0, MatchPlay.GetRuns());
+		Assert.Equal(BowlerDifficultyLevel.Easy, InGameBowlingDifficulty.GetBowlerDifficulty());
 	}
 
 	[Fact]

@@ -112,6 +112,14 @@ public class MenuTests : GameTest
 			BackFromMatch(false);
 		Assert.False(MatchConstants.hasQualifiedForTournament1SuperSix);
 		Assert.Equal(Tournament1Script.Tournament1CurrentStage.Qualifier, Tournament1Script.currentStage);
+		// Three rival fixtures a round and each lost match: 7 * 3 * 3 + 7 * 3.
+		Assert.Equal(84, Points(PlayerPrefTerms.TOURNAMENT1_GROUP_A_OPPONENT_POINTS).Sum());
+
+		Run("tap Tournament tournament1Load", "tap NewContinuePopup newGameTapped", "tap Tournament teamType1Selected");
+		for (int i = 0; i < 12; i++)
+			BackFromMatch(i < 7);
+		Assert.Equal(5 * 2 * 3 + 5 * 3, Points(PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_OPPONENT_POINTS).Sum());
+		Assert.False(MatchConstants.hasQualifiedForTournament1Semis);
 	}
 
 	[Fact]
@@ -146,7 +154,9 @@ public class MenuTests : GameTest
 		Assert.Equal(3, PlayerPrefs.GetInt(PlayerPrefTerms.TOURNAMENT3_PLAYER_POINTS));
 		Assert.Equal("Gully Boys", TextOf("round1TeamText0"));
 		for (int i = 1; i < 14; i++)
-			BackFromMatch(true);
+			BackFromMatch(i != 1);
+		// Three rival fixtures in each of the fourteen rounds, and the one lost match.
+		Assert.Equal(14 * 3 * 3 + 3, Points(PlayerPrefTerms.TOURNAMENT3_OPPONENT_POINTS).Sum());
 		Assert.Equal(Tournament3Script.Tournament3CurrentStage.Semis, Tournament3Script.currentStage);
 		Assert.Equal("Semi Finals", TextOf("qualifierText"));
 

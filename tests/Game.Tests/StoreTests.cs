@@ -42,6 +42,8 @@ public class StoreTests : GameTest
 		Assert.Equal(4000, StoreConstants.coinBalance);
 		Assert.True(Find("Bat2Equip").activeSelf);
 		Assert.False(Find("Bat2Get").activeSelf);
+		Run("tap BatScreen getItemHandler 3", "click BatBuy2");
+		Assert.Equal(1, Logged("GA: Buy MetalPipe - 100 - 100 - 3000"));
 	}
 
 	[Fact]
@@ -52,6 +54,8 @@ public class StoreTests : GameTest
 		Assert.True(Find("Bat2Get").activeSelf);
 		PlayerPrefs.SetInt("Bat2Status", 1);
 		PlayerPrefs.SetInt("Bat3Status", 1);
+		// As in a store whose first row has no get button.
+		Find("Bat1").GetComponent<StoreScreenVisibilityScript>().getButton = null;
 		Run("click Bat2Equip");
 		Assert.Equal(new[] { 1, 2, 1, 0, 0, 0 }, Enumerable.Range(1, 6).Select(n => Status("Bat", n)));
 		Assert.True(Find("Bat2Equipped").activeSelf);
@@ -115,6 +119,13 @@ public class StoreTests : GameTest
 		Run("tap StoreObject loadScreen CoinScreen");
 		Assert.False(Find("FreeCoins").activeSelf);
 		Assert.True(PlayerPrefsX.GetBool("FreeTimer"));
+
+		// Collected 59 minutes ago, across an hour or midnight: about three hours are left.
+		DateTime collected = now.AddMinutes(-59);
+		PlayerPrefs.SetInt("CurrentHour", collected.Hour);
+		PlayerPrefs.SetInt("CurrentMinute", collected.Minute);
+		Run("wait 0.1");
+		Assert.Contains(TextOf("hour") + TextOf("minute"), new[] { "03:00:", "02:59:" });
 
 		PlayerPrefs.SetInt("CurrentDay", 0);
 		Load("MenuScene");

@@ -29,10 +29,6 @@ public class FreeCoinTimer : MonoBehaviour {
             // 11:05 gives 15, so 59 - 15 = 44 minutes are shown.
             int elapsed = ((DateTime.Now.Hour - PlayerPrefs.GetInt("CurrentHour")) * 60 + DateTime.Now.Minute - PlayerPrefs.GetInt("CurrentMinute") + 1440) % 1440;
             mins = 59 - elapsed % 60;
-            if (mins >= 60)
-            {
-                mins = 0;
-            }
 
             // At second 0 this gives 60, so it is shown as 00.
             secs = 60 - DateTime.Now.Second;

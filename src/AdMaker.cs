@@ -9,7 +9,7 @@ public class AdMaker : MonoBehaviour {
 	public static bool isAdLoaded = false;
 	public static bool interstitialVisible;
 	public static int interstitialCounter;
-	public static bool isInterstititialLoaded;
+	public static bool isInterstitialLoaded;
 	public static bool isStaticInterstitialLoaded;
 	public static bool bCallCreateBanner;
 	public static bool bCallExitBanner;
@@ -157,12 +157,12 @@ public class AdMaker : MonoBehaviour {
 		// without showing one.
 		if(interstitialCounter == GameConstants.intersFrequency){
 			Debug.Log("Entering Counter=Freq");
-			if(isInterstititialLoaded){
+			if(isInterstitialLoaded){
 				Debug.Log("Entering interLoaded");
 				MoPubHelper.showInterstitial(
 					DeviceSize.isPhone() ? GameConstants.MOPUB_ANDROID_PHONE_INTER_ID : GameConstants.MOPUB_ANDROID_TAB_INTER_ID);
 
-				isInterstititialLoaded = false;
+				isInterstitialLoaded = false;
 			}
 
 			interstitialCounter = 0;
@@ -173,14 +173,14 @@ public class AdMaker : MonoBehaviour {
 	{
 		MoPubManager.onInterstitialFailedEvent -= HandleonInterstitialFailedEvent;
 		MoPubManager.onInterstitialLoadedEvent -= HandleonInterstitialLoadedEvent;
-		isInterstititialLoaded = false;
+		isInterstitialLoaded = false;
 	}
 
 	private static void HandleonInterstitialLoadedEvent()
 	{
 		MoPubManager.onInterstitialFailedEvent -= HandleonInterstitialFailedEvent;
 		MoPubManager.onInterstitialLoadedEvent -= HandleonInterstitialLoadedEvent;
-		isInterstititialLoaded = true;
+		isInterstitialLoaded = true;
 	}
 
 	IEnumerator FetchInterstitFreq(){

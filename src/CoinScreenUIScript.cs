@@ -93,10 +93,10 @@ public class CoinScreenUIScript : MonoBehaviour {
     {
         // Only hour numbers are compared. Collected at 10:59 and checked at 14:00 gives 4, so it
         // unlocks after 3 hours 1 minute.
-        int temp = DateTime.Now.Hour - PlayerPrefs.GetInt("CurrentHour");
-        Debug.Log("Current Hour: " + PlayerPrefs.GetInt("CurrentHour") + " TemP: " + temp + " NowHour: " + DateTime.Now.Hour);
+        int hoursPassed = DateTime.Now.Hour - PlayerPrefs.GetInt("CurrentHour");
+        Debug.Log("Current Hour: " + PlayerPrefs.GetInt("CurrentHour") + " TemP: " + hoursPassed + " NowHour: " + DateTime.Now.Hour);
 
-        if (temp >= 4)
+        if (hoursPassed >= 4)
         {
             coinGetBtn[0].gameObject.SetActive(true);
             TimeKeeper.gameObject.SetActive(false);

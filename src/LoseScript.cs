@@ -11,12 +11,12 @@ public class LoseScript : MonoBehaviour {
     void OnEnable()
     {
 
-        Messenger.AddListener<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED_D, onBallDeliveredFunction);
+        Messenger.AddListener<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED, onBallDeliveredFunction);
         Messenger.AddListener<string>(MatchEvents.MATCH_RESULT, Lose);
 
         // Marking these events permanent keeps their listener entries when the messenger clears
         // its table on a scene change; OnDisable still has to remove these handlers.
-        Messenger.MarkAsPermanent(MatchEvents.BALL_DELIVERED_D);
+        Messenger.MarkAsPermanent(MatchEvents.BALL_DELIVERED);
         Messenger.MarkAsPermanent(MatchEvents.MATCH_RESULT);
     }
 
@@ -25,7 +25,7 @@ public class LoseScript : MonoBehaviour {
     /// </summary>
     void OnDisable()
     {
-        Messenger.RemoveListener<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED_D, onBallDeliveredFunction);
+        Messenger.RemoveListener<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED, onBallDeliveredFunction);
         Messenger.RemoveListener<string>(MatchEvents.MATCH_RESULT, Lose);
     }
 

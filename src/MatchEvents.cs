@@ -4,7 +4,7 @@ public class MatchEvents
     /// These strings are the messenger keys, so a broadcaster and its listeners must use the same
     /// constant.
     /// </summary>
-    public const string BALL_DELIVERED_D = "initscore";
+    public const string BALL_DELIVERED = "initscore";
     public const string MATCH_RESULT = "matchresult";
 }
 /// <summary>

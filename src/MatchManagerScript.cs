@@ -146,7 +146,7 @@ public class MatchManagerScript : MonoBehaviour {
         Debug.Log("TotalRunsOnBoard: "+totalRunsOnBoard+" runsScoredWithCurrentBall: "+runsScoredWithCurrentBall);
         // The listener decides the end of the match from these totals, so the runs, balls and
         // wickets must be updated before playBall is called.
-        Messenger.Broadcast<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED_D,
+        Messenger.Broadcast<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED,
 			                                            new BallDeliveredEvent(totalRunsOnBoard, totalBallsAvailable,totalWicketsAvailable));
 	}
 

@@ -17,8 +17,8 @@ public class OutOfWicketCollider : MonoBehaviour {
 			if(!MatchPlay.isWide && !MatchPlay.isBowled)
 			{
 			// Range 1 to 10, so the encouragement sound plays on half the deliveries.
-			int b1 = Random.Range(1, 11);
-			if(b1>=6){
+			int chance = Random.Range(1, 11);
+			if(chance>=6){
 			SoundManager.PlayFielderSound(matchPlayer.oppTeam.fielderEncourageSound);
 				}
 				matchPlayer.matchManager.playBall();

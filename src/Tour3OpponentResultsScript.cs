@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Tour3OpponentResultsScript : MonoBehaviour {
 
-	public void round1Tournament1Results()
+	public void round1Tournament3Results()
 	{
 		Debug.Log("Match Played" + GameConstants.matchesPlayed);
 		

@@ -44,7 +44,7 @@ public class Tournament3Results : MonoBehaviour {
 		tour3opponentresultsscript = this.GetComponent<Tour3OpponentResultsScript>();
 		if (Tournament3Script.currentStage == Tournament3Script.Tournament3CurrentStage.Qualifier)
 		{
-			tour3opponentresultsscript.round1Tournament1Results();
+			tour3opponentresultsscript.round1Tournament3Results();
 			MatchConstants.tournament3OpponentMatchNumber++;
 			MatchConstants.tournament3MatchNumber++;
 			updatePointsTable ();

@@ -140,7 +140,7 @@ public class MatchTests : GameTest
 	{
 		StartArcade(1);
 		List<int> totals = new List<int>();
-		Messenger.AddListener<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED_D, e => totals.Add(e.runsScored));
+		Messenger.AddListener<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED, e => totals.Add(e.runsScored));
 		Shot("CoverDrive", 3, 2);
 		int runs = MatchPlay.GetRuns();
 		Assert.Contains(runs, new[] { 1, 2, 4, 6 });

@@ -56,7 +56,7 @@ public class ContactUmpireScript : MonoBehaviour
         else
         {
             // Shown only when the balance is below the price.
-            Messenger.Broadcast<string, int>("showpopup", "nocoins", 0);
+            Messenger.Broadcast<string, int>(MessengerTerms.SHOW_POPUP, "nocoins", 0);
         }
     }
 

@@ -14,8 +14,8 @@ public class TournamentMatchUIScript : MonoBehaviour {
 			// 12.00.
 			reqdRate = (float)TournamentSettings.opponentTarget/ (float)MatchManagerScript.totalBallsAvailable * 6;
 			runRateText.text = reqdRate.ToString("####0.00");
-			Messenger.AddListener<BallDeliveredEvent>("initscore",onBallDeliveredFunction);
-			Messenger.MarkAsPermanent("initscore");
+			Messenger.AddListener<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED,onBallDeliveredFunction);
+			Messenger.MarkAsPermanent(MatchEvents.BALL_DELIVERED);
 		}
 	}
 
@@ -24,7 +24,7 @@ public class TournamentMatchUIScript : MonoBehaviour {
 	/// </summary>
 	void OnDisable () {
 		if(GameConstants.currentParentMode == GameConstants.GameModes.TournamentMode || GameConstants.currentParentMode == GameConstants.GameModes.GullyKaRajaMode) {
-			Messenger.RemoveListener<BallDeliveredEvent>("initscore",onBallDeliveredFunction);
+			Messenger.RemoveListener<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED,onBallDeliveredFunction);
 		}
 	}
 

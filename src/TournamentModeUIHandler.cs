@@ -105,7 +105,7 @@ public class TournamentModeUIHandler : MonoBehaviour {
 		}
 		else 
 		{
-			Messenger.Broadcast<string,int>("showpopup","tournament1newcontinue",2);
+			Messenger.Broadcast<string,int>(MessengerTerms.SHOW_POPUP,"tournament1newcontinue",2);
 			Messenger.Broadcast<ScreensEnum>("bottomButtons",ScreensEnum.TournamentModeSreen);
 		}
 	}
@@ -125,11 +125,11 @@ public class TournamentModeUIHandler : MonoBehaviour {
 			}
 			else
 			{
-				Messenger.Broadcast<string,int>("showpopup","tournament2newcontinue",2);
+				Messenger.Broadcast<string,int>(MessengerTerms.SHOW_POPUP,"tournament2newcontinue",2);
 				Messenger.Broadcast<ScreensEnum>("bottomButtons",ScreensEnum.TournamentModeSreen);
 			}
 		} else {
-			Messenger.Broadcast<string,int>("showpopup", "tournament2unlock",3);
+			Messenger.Broadcast<string,int>(MessengerTerms.SHOW_POPUP, "tournament2unlock",3);
 		}
 	}
 	
@@ -146,11 +146,11 @@ public class TournamentModeUIHandler : MonoBehaviour {
 			}
 			else
 			{
-				Messenger.Broadcast<string,int>("showpopup","tournament3newcontinue",2);
+				Messenger.Broadcast<string,int>(MessengerTerms.SHOW_POPUP,"tournament3newcontinue",2);
 				Messenger.Broadcast<ScreensEnum>("bottomButtons",ScreensEnum.TournamentModeSreen);
 			}
 		} else {
-			Messenger.Broadcast<string,int>("showpopup", "tournament3unlock",3);
+			Messenger.Broadcast<string,int>(MessengerTerms.SHOW_POPUP, "tournament3unlock",3);
 		}
 	}
 	/// <summary>

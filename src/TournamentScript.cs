@@ -59,7 +59,7 @@ public class TournamentScript: MonoBehaviour{
 		if (GameConstants.currentMode != ModesEnum.TournamentCup2) {
 			StartCoroutine("StartMenuGame");
 				} else {
-			Messenger.Broadcast<string, int> ("showpopup", "tournament2popup", 0);
+			Messenger.Broadcast<string, int> (MessengerTerms.SHOW_POPUP, "tournament2popup", 0);
 				}
 	}
 

@@ -15,6 +15,6 @@ public class TournamentUIScript : MonoBehaviour {
 
 	public void showUmpirePopup()
 	{
-		Messenger.Broadcast<string, int>("showpopup", "umpire", 0);
+		Messenger.Broadcast<string, int>(MessengerTerms.SHOW_POPUP, "umpire", 0);
 	}
 }

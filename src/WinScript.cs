@@ -11,12 +11,12 @@ public class WinScript : MonoBehaviour
 		{
 
 				Debug.Log ("WIN SCRIPT ON ENABLE");
-				Messenger.AddListener<BallDeliveredEvent> ("initscore", onBallDeliveredFunction);
-				Messenger.AddListener<string> ("matchresult", Win);
+				Messenger.AddListener<BallDeliveredEvent> (MatchEvents.BALL_DELIVERED, onBallDeliveredFunction);
+				Messenger.AddListener<string> (MatchEvents.MATCH_RESULT, Win);
 				// Marked permanent so these listeners survive Messenger.Cleanup, which
 				// MessengerHelper runs after every scene load.
-				Messenger.MarkAsPermanent ("initscore");
-				Messenger.MarkAsPermanent ("matchresult");
+				Messenger.MarkAsPermanent (MatchEvents.BALL_DELIVERED);
+				Messenger.MarkAsPermanent (MatchEvents.MATCH_RESULT);
 		}
 
 		void OnDisable ()
@@ -24,15 +24,15 @@ public class WinScript : MonoBehaviour
 				Debug.Log ("WIN SCRIPT ON DISABLE");
 				// Mirrors OnEnable, so each enable and disable pair leaves at most one
 				// registration of each handler.
-				Messenger.RemoveListener<BallDeliveredEvent> ("initscore", onBallDeliveredFunction);
-				Messenger.RemoveListener<string> ("matchresult", Win);
+				Messenger.RemoveListener<BallDeliveredEvent> (MatchEvents.BALL_DELIVERED, onBallDeliveredFunction);
+				Messenger.RemoveListener<string> (MatchEvents.MATCH_RESULT, Win);
 		}
 
 		void onBallDeliveredFunction (BallDeliveredEvent e)
 		{
 				Debug.Log ("CHECK" + e.runsScored);
 				// Only tournament and gully modes end as soon as the target is reached. Other
-				// modes depend on a "matchresult" message.
+				// modes depend on a MATCH_RESULT message.
 				if (GameConstants.currentParentMode == GameConstants.GameModes.TournamentMode || GameConstants.currentParentMode == GameConstants.GameModes.GullyKaRajaMode) {
 						// Reaching the target exactly counts as a win: with a target of 40,
 						// scoring 40 wins.

@@ -69,6 +69,6 @@ public class Batsman : MonoBehaviour {
 	IEnumerator PlayShot(int actionID) {
 		batsmanAnimator.SetInteger("Action",actionID);
 		yield return new WaitForSeconds(0.0f);
-		batsmanAnimator.SetInteger("Action",(0));
+		batsmanAnimator.SetInteger("Action",0);
 	}
 }

@@ -189,7 +189,7 @@ public class Bowler : MonoBehaviour {
 
 		bowlerAnimator.SetInteger("Action",actionID);
 		yield return new WaitForSeconds(0.65f);
-		bowlerAnimator.SetInteger("Action",(0));
+		bowlerAnimator.SetInteger("Action",0);
 	}
 
 }

@@ -27,7 +27,7 @@ public class Fielder : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 		// Range(-2,1) gives -2, -1 or 0, so the fielder returns to one of three idle states.
 		int rand = Random.Range(-2,1);
-		fielderAnimator.SetInteger("Action",(rand));
+		fielderAnimator.SetInteger("Action",rand);
 	}
 
 	public Transform[] standPosition = new Transform[8];

@@ -187,12 +187,11 @@ public class OpponentResultsScript : MonoBehaviour {
 	{
 		int[] teamNumbers = {team1, team2};
 
-		int[] points = new int[8];
+		int[] points;
 
 		if(grp == "A")
 		{
-			// The array read here takes the place of the new one above, so its length comes from
-			// the saved data.
+			// The saved array sets the length.
 			points = PlayerPrefsX.GetIntArray(PlayerPrefTerms.TOURNAMENT1_GROUP_A_OPPONENT_POINTS);	
 		}
 		else

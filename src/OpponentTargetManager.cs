@@ -29,14 +29,13 @@ public class OpponentTargetManager : MonoBehaviour
 
 		public static void getTournamentScore (string t_name, int match)
 		{
-				Debug.Log ("OPPONENT TARGET MATCH NUMBER" + (match));
+				Debug.Log ("OPPONENT TARGET MATCH NUMBER" + match);
 				// Keys look like "Tournament 1 Min Targets". Each array is indexed by the
 				// zero-based match number.
 				int[] minTarget = PlayerPrefsX.GetIntArray (t_name + " Min Targets");
 				int[] maxTarget = PlayerPrefsX.GetIntArray (t_name + " Max Targets");
 				// Integer Random.Range excludes the maximum: min 30 and max 40 give 30 to 39.
-				int targetScore = Random.Range (minTarget [match], maxTarget [match]);
-				OPPONENT_TARGET = targetScore;
+				OPPONENT_TARGET = Random.Range (minTarget [match], maxTarget [match]);
 		}
 
 		public static void umpireHiredHandler ()
@@ -44,8 +43,7 @@ public class OpponentTargetManager : MonoBehaviour
 				Debug.Log ("OPPPPONN" + OPPONENT_TARGET);
 				// The cut is rounded up: a target of 43 loses 9 (ceil of 8.6), leaving 34. Each
 				// further call cuts the target again.
-				int temp = Mathf.CeilToInt ((float)OPPONENT_TARGET * 0.2f);
-				OPPONENT_TARGET = OPPONENT_TARGET - temp;
+				OPPONENT_TARGET -= Mathf.CeilToInt (OPPONENT_TARGET * 0.2f);
 				Debug.Log ("OPPPPONN 222" + OPPONENT_TARGET);
 
 		}

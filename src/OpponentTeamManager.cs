@@ -62,7 +62,7 @@ public class OpponentTeamManager : MonoBehaviour {
 		{
 			// The enum value doubles as the array index, so enum order must match the bowlers
 			// array.
-			if(i == ((int)oppBowler))
+			if(i == (int)oppBowler)
 			{
 				bowlers[i].SetBall(GameConstants.currentUsedBall);
 				bowlers[i].gameObject.SetActive(true);

@@ -33,7 +33,7 @@ public class Shotball : MonoBehaviour {
 	IEnumerator Act(int actionID) {
 		shotBallAnimator.SetInteger("Action",actionID);
 		yield return new WaitForSeconds(0.9f);
-		shotBallAnimator.SetInteger("Action",(0));
+		shotBallAnimator.SetInteger("Action",0);
 	}
 
 	/// <summary>

@@ -107,9 +107,7 @@ public class Tour3OpponentResultsScript : MonoBehaviour {
 	{
 		int[] teamNumbers = {team1, team2};
 		
-		int[] points = new int[8];
-		
-		points = PlayerPrefsX.GetIntArray(PlayerPrefTerms.TOURNAMENT3_OPPONENT_POINTS);	
+		int[] points = PlayerPrefsX.GetIntArray(PlayerPrefTerms.TOURNAMENT3_OPPONENT_POINTS);	
 		
 		int randomWinnerIndex = Random.Range(0, 2);
 		

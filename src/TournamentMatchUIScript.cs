@@ -12,7 +12,7 @@ public class TournamentMatchUIScript : MonoBehaviour {
 			runsWicketsText.text = "0/0";
 			// Required rate per over is target / balls left * 6, e.g. 60 runs off 30 balls gives
 			// 12.00.
-			reqdRate = (float)TournamentSettings.opponentTarget/ (float)MatchManagerScript.totalBallsAvailable * 6;
+			reqdRate = (float)TournamentSettings.opponentTarget / MatchManagerScript.totalBallsAvailable * 6;
 			runRateText.text = reqdRate.ToString("####0.00");
 			Messenger.AddListener<BallDeliveredEvent>(MatchEvents.BALL_DELIVERED,onBallDeliveredFunction);
 			Messenger.MarkAsPermanent(MatchEvents.BALL_DELIVERED);
@@ -33,7 +33,7 @@ public class TournamentMatchUIScript : MonoBehaviour {
 		calculateOvers();
 		// Wickets lost is the starting wicket count minus wickets still available.
 		runsWicketsText.text = e.runsScored.ToString() + "/" + (TournamentSettings.totalWicketsAvailable - MatchManagerScript.totalWicketsAvailable);
-		reqdRate = (float)(TournamentSettings.opponentTarget - e.runsScored) / (float)MatchManagerScript.totalBallsAvailable * 6;
+		reqdRate = (float)(TournamentSettings.opponentTarget - e.runsScored) / MatchManagerScript.totalBallsAvailable * 6;
 		// With the target reached on the last ball the division is 0 / 0.
 		if(reqdRate < 0 || float.IsNaN(reqdRate))
 			reqdRate = 0;
@@ -41,7 +41,7 @@ public class TournamentMatchUIScript : MonoBehaviour {
 		// instead.
 		if(float.IsInfinity(reqdRate))
 		{
-			reqdRate = ((TournamentSettings.opponentTarget - e.runsScored)/1)*6;
+			reqdRate = (TournamentSettings.opponentTarget - e.runsScored)*6;
 		}
 		runRateText.text = reqdRate.ToString("####0.00");
 	}
@@ -52,10 +52,10 @@ public class TournamentMatchUIScript : MonoBehaviour {
 	/// </summary>
 	private void calculateOvers()
 	{
-		Debug.Log("CALCULATE OVERS" + MatchManagerScript.totalBallsAvailable + " " + Mathf.FloorToInt(((MatchManagerScript.totalBallsAvailable/6)+1)*6));
+		Debug.Log("CALCULATE OVERS" + MatchManagerScript.totalBallsAvailable + " " + ((MatchManagerScript.totalBallsAvailable/6)+1)*6);
 		if(GameConstants.currentTeamType == TeamTypeEnum.Type1) {
-			balls = Mathf.FloorToInt(((MatchManagerScript.totalBallsAvailable/6)+1)*6) - MatchManagerScript.totalBallsAvailable;
-			overs = 5 - ((Mathf.FloorToInt(MatchManagerScript.totalBallsAvailable/6)) + 1);
+			balls = ((MatchManagerScript.totalBallsAvailable/6)+1)*6 - MatchManagerScript.totalBallsAvailable;
+			overs = 5 - (MatchManagerScript.totalBallsAvailable/6 + 1);
 			// A whole over leaves balls at 6, which is carried into the overs count, e.g. 24 left
 			// shows "1.0".
 			if(balls == 6) {
@@ -63,8 +63,8 @@ public class TournamentMatchUIScript : MonoBehaviour {
 				overs = overs + 1;
 			}
 		} else {
-			balls = Mathf.FloorToInt(((MatchManagerScript.totalBallsAvailable/6)+1)*6) - MatchManagerScript.totalBallsAvailable;
-			overs = 6 - ((Mathf.FloorToInt(MatchManagerScript.totalBallsAvailable/6)) + 1);
+			balls = ((MatchManagerScript.totalBallsAvailable/6)+1)*6 - MatchManagerScript.totalBallsAvailable;
+			overs = 6 - (MatchManagerScript.totalBallsAvailable/6 + 1);
 			if(balls == 6) {
 				balls = 0;
 				overs = overs + 1;

@@ -21,7 +21,7 @@ public class Umpire : MonoBehaviour {
 		yield return new WaitForSeconds(0.1f);
 		umpireAnimator.SetInteger("Action",actionID);
 		yield return new WaitForSeconds(0.0f);
-		umpireAnimator.SetInteger("Action",(0));
+		umpireAnimator.SetInteger("Action",0);
 	}
 
 	IEnumerator PlayRuns(int actionID) {
@@ -32,6 +32,6 @@ public class Umpire : MonoBehaviour {
 		}
 		umpireAnimator.SetInteger("Action",actionID);
 		yield return new WaitForSeconds(0.0f);
-		umpireAnimator.SetInteger("Action",(0));
+		umpireAnimator.SetInteger("Action",0);
 	}
 }

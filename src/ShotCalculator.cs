@@ -1059,15 +1059,15 @@ public class ShotCalculator : MonoBehaviour {
         {
             if (matchPlayer.oppTeam.fielders[i].gameObject.activeSelf == true)
             {
-                int temp = (int)matchPlayer.oppTeam.fielders[i].fielderPos;
+                int position = (int)matchPlayer.oppTeam.fielders[i].fielderPos;
 
                 // fielderPos is stored as a zero-based enum value, while the shot methods use
                 // positions starting at 1. Enum value 0 becomes position 1, enum value 3 becomes
                 // position 4, and so on.
-                temp = temp + 1;                                       ///rectify pos 0 as 01
-                fielderPositions.Add(temp);
+                position = position + 1;                                       ///rectify pos 0 as 01
+                fielderPositions.Add(position);
                 fieldersPresent.Add(matchPlayer.oppTeam.fielders[i]);
-                Debug.Log(temp.ToString() + ", " + matchPlayer.oppTeam.fielders[i].name);
+                Debug.Log(position.ToString() + ", " + matchPlayer.oppTeam.fielders[i].name);
             }
         }
     }

@@ -143,8 +143,8 @@ public class Tournament1Results : MonoBehaviour {
 	List<TeamDetails> opponentTeamsList = new List<TeamDetails>();
 	List<TeamDetails> opponent2TeamsList = new List<TeamDetails>();
 	List<String> tempTeamList = new List<String> ();
-	string[] temparray1 = new string[8];
-	string[] temparray2 = new string[8];
+	string[] updatedTeams = new string[8];
+	string[] updatedPoints = new string[8];
 
 	/// <summary>
 	/// Builds eight group A rows (seven teams plus the player) and eight group B rows, sorts each
@@ -200,13 +200,13 @@ public class Tournament1Results : MonoBehaviour {
 			//CONVERT THE LIST INTO STRING AND INT ARRAYS HERE	
 			for(int i =0; i < 8; i++){
 		
-			temparray1[i] = opponentTeamsList[i].TeamName;
-			temparray2[i] = opponentTeamsList[i].TeamPoints.ToString();
+			updatedTeams[i] = opponentTeamsList[i].TeamName;
+			updatedPoints[i] = opponentTeamsList[i].TeamPoints.ToString();
 		
 		}
 		
-		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_GROUPA_UPDATED_TEAMS, temparray1);
-		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_GROUP_A_UPDATED_POINTS, temparray2);
+		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_GROUPA_UPDATED_TEAMS, updatedTeams);
+		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_GROUP_A_UPDATED_POINTS, updatedPoints);
 
 		for (int i =0; i < tempGrpBTeams.Length; i++) {
 			
@@ -223,13 +223,13 @@ public class Tournament1Results : MonoBehaviour {
 		//CONVERT THE LIST INTO STRING AND INT ARRAYS HERE	
 		for(int i =0; i < 8; i++){
 			
-			temparray1[i] = opponent2TeamsList[i].TeamName;
-			temparray2[i] = opponent2TeamsList[i].TeamPoints.ToString();
+			updatedTeams[i] = opponent2TeamsList[i].TeamName;
+			updatedPoints[i] = opponent2TeamsList[i].TeamPoints.ToString();
 			
 		}
 		
-		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_GROUPB_UPDATED_TEAMS, temparray1);
-		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_GROUP_B_UPDATED_POINTS, temparray2);
+		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_GROUPB_UPDATED_TEAMS, updatedTeams);
+		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_GROUP_B_UPDATED_POINTS, updatedPoints);
 
 
 
@@ -256,11 +256,11 @@ public class Tournament1Results : MonoBehaviour {
 		// so every team starts that round at its saved value.
 		for (int j=0; j < 6; j++) {
 			
-			tempsupersixarray2[j] = PlayerPrefsX.GetIntArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_OPPONENT_POINTS) [j].ToString ();
+			superSixUpdatedPoints[j] = PlayerPrefsX.GetIntArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_OPPONENT_POINTS) [j].ToString ();
 			
 		}
 		
-		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_UPDATED_POINTS, tempsupersixarray2);
+		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_UPDATED_POINTS, superSixUpdatedPoints);
 		
 		
 		
@@ -268,8 +268,8 @@ public class Tournament1Results : MonoBehaviour {
 
 	
 }
-	string[] tempsupersixarray1 = new string[6];
-	string[] tempsupersixarray2 = new string[6];
+	string[] superSixUpdatedTeams = new string[6];
+	string[] superSixUpdatedPoints = new string[6];
 
 	/// <summary>
 	/// Same update as the group table but over five second-round opponents plus the player; match
@@ -322,15 +322,15 @@ public class Tournament1Results : MonoBehaviour {
 		//CONVERT THE LIST INTO STRING AND INT ARRAYS HERE	
 		for(int i =0; i < 6; i++){
 			
-			tempsupersixarray1[i] = opponentTeamsList[i].TeamName;
-			tempsupersixarray2[i] = opponentTeamsList[i].TeamPoints.ToString();
+			superSixUpdatedTeams[i] = opponentTeamsList[i].TeamName;
+			superSixUpdatedPoints[i] = opponentTeamsList[i].TeamPoints.ToString();
 			
 		}
 		
 		
 
-		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_UPDATED_TEAMS, tempsupersixarray1);
-		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_UPDATED_POINTS, tempsupersixarray2);
+		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_UPDATED_TEAMS, superSixUpdatedTeams);
+		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT1_SUPER_SIX_UPDATED_POINTS, superSixUpdatedPoints);
 		
 		
 		// After the fifth second-round match the top four qualify; the player's position picks the

@@ -8,8 +8,8 @@ public class Tournament3Results : MonoBehaviour {
 	private Tour3OpponentResultsScript tour3opponentresultsscript;
 	private List<TeamDetails> opponentTeamsList = new List<TeamDetails> ();
 	private string[] tempTeams = new string[7];
-	private string[] temparray1 = new string[8];
-	private string[] temparray2 = new string[8];
+	private string[] updatedTeams = new string[8];
+	private string[] updatedPoints = new string[8];
 	TeamDetails teamDetails;
 	private bool isWin;
 	private int tempOpponentNumber;
@@ -140,12 +140,12 @@ public class Tournament3Results : MonoBehaviour {
 		opponentTeamsList = opponentTeamsList.OrderByDescending(p => p.TeamPoints).ThenBy(p => p.TeamName).ToList();
 		for (int j = 0; j < 8; j++) {
 			Debug.Log ("UPDATE" + opponentTeamsList [j].TeamName);	
-			temparray1[j] = opponentTeamsList [j].TeamName;
-			temparray2[j] = opponentTeamsList [j].TeamPoints.ToString();
+			updatedTeams[j] = opponentTeamsList [j].TeamName;
+			updatedPoints[j] = opponentTeamsList [j].TeamPoints.ToString();
 		}
 		
-		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT3_UPDATED_TEAMS, temparray1);
-		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT3_UPDATED_POINTS, temparray2);
+		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT3_UPDATED_TEAMS, updatedTeams);
+		PlayerPrefsX.SetStringArray (PlayerPrefTerms.TOURNAMENT3_UPDATED_POINTS, updatedPoints);
 
 		
 		// Only the top four rows can qualify. The flag is cleared first and set back only if the
